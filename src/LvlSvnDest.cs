@@ -16,7 +16,7 @@ public class LvlSvnDest : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider col)
 	{
-		GameManag.BusStop = 3;
+		GameManagMtn.BusStop = 3;
 
 	}
 }
