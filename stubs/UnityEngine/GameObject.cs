@@ -82,6 +82,11 @@ namespace UnityEngine
             return components.OfType<T>().FirstOrDefault();
         }
 
+        public T[] GetComponents<T>()
+        {
+            return components.OfType<T>().ToArray();
+        }
+
         public bool CompareTag(string tag)
         {
             return this.tag == tag;

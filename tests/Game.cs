@@ -1,0 +1,70 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The scripts share static fields, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the host program with empty PlayerPrefs and feeds it commands, as a user at its input.
+/// </summary>
+static class Game
+{
+    public static void Start()
+    {
+        Engine.PrefsFile = Path.GetTempFileName();
+        Relaunch();
+    }
+
+    /// <summary>
+    /// A new start of the program, keeping the saved PlayerPrefs.
+    /// </summary>
+    public static void Relaunch()
+    {
+        Time.timeScale = 1;
+        AudioListener.volume = 1;
+        Program.Start();
+    }
+
+    public static void Run(params string[] lines)
+    {
+        foreach (var line in lines)
+        {
+            Program.Run(line);
+        }
+    }
+
+    public static string Scene
+    {
+        get { return SceneManager.GetActiveScene().name; }
+    }
+
+    public static GameObject Find(string name)
+    {
+        return Program.Find(name);
+    }
+
+    public static bool Shown(string name)
+    {
+        return Find(name).activeSelf;
+    }
+
+    public static T Get<T>()
+    {
+        return SceneManager.GetActiveScene().GetRootGameObjects().Select(o => o.GetComponent<T>()).First(c => c != null);
+    }
+
+    public static void ToGarage()
+    {
+        Start();
+        Run("wait 3", "play");
+    }
+
+    public static void ToMenu()
+    {
+        ToGarage();
+        Run("Bus1", "next");
+    }
+}
