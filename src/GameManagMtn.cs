@@ -776,18 +776,19 @@ public class GameManagMtn : MonoBehaviour
             dashboardCameraEnable = false;
             thirdcamera.gameObject.SetActive(true);
             RccMainCamera.gameObject.SetActive(false);
-            // The third-camera view switches steering to the accelerometer. The
-            // steeringWheelControl setting is left as it was.
+            // The third-camera view switches steering to the accelerometer and turns the
+            // on-screen steering wheel off.
             player.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = true;
-            player.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = true;
+            player.GetComponent<RCCCarControllerV2>().steeringWheelControl = false;
             cameraControl++;
         }
         else if(cameraControl == 2)
         {
             dashboardCameraEnable = false;
             // This re-shows the selected bus that the dashboard mode hid. RccMainCamera is turned
-            // on here, but thirdcamera is not turned off.
+            // on here and thirdcamera off.
             RccMainCamera.gameObject.SetActive(true);
+            thirdcamera.gameObject.SetActive(false);
             dashboardBoard.gameObject.SetActive(false);
             dashCamera.gameObject.SetActive(false);
 
@@ -835,7 +836,7 @@ public class GameManagMtn : MonoBehaviour
         {
             player.GetComponent<RCCCarControllerV2>().highspeedsteerAngle = 10;
             player.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = true;
-            player.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = true;
+            player.GetComponent<RCCCarControllerV2>().steeringWheelControl = false;
             busContrlSwitch = 0;
         }
 

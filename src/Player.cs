@@ -113,6 +113,7 @@ public class Player : MonoBehaviour
                 {
                     p.GetComponent<Animator>().SetBool("IsDoorOpen", true);
                 }
+                GameManagMtn.BusStop = 1;
                 StopStay = 0;
                 foreach (GameObject p in Passenger)
                 {
@@ -187,6 +188,7 @@ public class Player : MonoBehaviour
     IEnumerator LevelCmplt()
     {
         yield return new WaitForSeconds(1);
+        GameManagMtn.BusStop = 2;
         yield break;
     }
 }

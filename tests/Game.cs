@@ -62,6 +62,15 @@ static class Game
         Run("wait 3", "play");
     }
 
+    /// <summary>
+    /// From the start screen: bus 1, the environment and the level, into the Mountain scene.
+    /// </summary>
+    public static GameManagMtn ToLevel(int level, int environment = 1)
+    {
+        Run("wait 3", "play", "Bus1", "next", "OnEnvirnmentSelected " + environment, "OnLevelSelection " + level);
+        return Get<GameManagMtn>();
+    }
+
     public static void ToMenu()
     {
         ToGarage();
