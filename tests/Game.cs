@@ -14,7 +14,9 @@ static class Game
 {
     public static void Start()
     {
-        Engine.PrefsFile = Path.GetTempFileName();
+        string prefs = Path.Combine(Path.GetTempPath(), "playerprefs-tests.txt");
+        File.Delete(prefs);
+        Engine.PrefsFile = prefs;
         Relaunch();
     }
 
