@@ -776,6 +776,22 @@ public class GameManagMtn : MonoBehaviour
             dashboardCameraEnable = false;
             thirdcamera.gameObject.SetActive(true);
             RccMainCamera.gameObject.SetActive(false);
+            // The dashboard view ends here, so its board and camera go and the bus it hid is
+            // shown again.
+            dashboardBoard.gameObject.SetActive(false);
+            dashCamera.gameObject.SetActive(false);
+            if (GarageControl.BusSelect == 1)
+            {
+                Buses[0].gameObject.SetActive(true);
+            }
+            else if (GarageControl.BusSelect == 2)
+            {
+                Buses[1].gameObject.SetActive(true);
+            }
+            else if (GarageControl.BusSelect == 3)
+            {
+                Buses[2].gameObject.SetActive(true);
+            }
             // The third-camera view switches steering to the accelerometer and turns the
             // on-screen steering wheel off.
             player.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = true;

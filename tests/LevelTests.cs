@@ -86,7 +86,8 @@ public class LevelTests
         Assert.False(level.Buses[0].activeSelf);
         Assert.Equal((false, true), (car.useAccelerometerForSteer, car.steeringWheelControl));
         Run("switchcameraControl");
-        Assert.True(level.thirdcamera.activeSelf);
+        Assert.True(level.thirdcamera.activeSelf && level.Buses[0].activeSelf);
+        Assert.False(level.dashCamera.activeSelf || level.dashboardBoard.activeSelf);
         Assert.Equal((true, false), (car.useAccelerometerForSteer, car.steeringWheelControl));
         Run("switchcameraControl");
         Assert.True(level.RccMainCamera.activeSelf);
