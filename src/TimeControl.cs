@@ -90,15 +90,13 @@ public class TimeControl : MonoBehaviour
 
             timeOfEach -= Time.deltaTime;
             // Format "0" rounds, so 99.6 shows as 100.
-            levelTime.text = "" + timeOfEach.ToString("0");
+            levelTime.text = timeOfEach.ToString("0");
         }
         if (StopLevelTime == 0)
         {
 
      
-            timeOfEach = timeOfEach;
-            levelTime.text = "" + timeOfEach.ToString("0");
-            StopLevelTime = 0;
+            levelTime.text = timeOfEach.ToString("0");
         }
 
         // once makes sure Levelfailed is set a single time. The clock then freezes showing 1.
