@@ -36,7 +36,7 @@ public class GarageControl : MonoBehaviour {
 		Bus3Cash.gameObject.SetActive(false);
 
 		userscore=PlayerPrefs.GetInt("Score");
-		score.text = string.Empty + userscore;
+		score.text = userscore.ToString();
 
 		// Bus must hold at least three models; the select methods index 0 to 2 directly.
 		for(int i=0;i<Bus.Length;i++)
@@ -131,7 +131,7 @@ public class GarageControl : MonoBehaviour {
 		{
 			scores = scores - 1000;
 			PlayerPrefs.SetInt("Score",scores);
-			score.text = string.Empty + scores;
+			score.text = scores.ToString();
 			Bus2Cash.gameObject.SetActive(false);
 			PlayerPrefs.SetInt("Bus2Buy",1);
 			nextBtn.interactable = true;
@@ -149,7 +149,7 @@ public class GarageControl : MonoBehaviour {
 		{
 			scores = scores - 2000;
 			PlayerPrefs.SetInt("Score",scores);
-			score.text =string.Empty + scores;
+			score.text =scores.ToString();
 			Bus3Cash.gameObject.SetActive(false);
 			PlayerPrefs.SetInt("Bus3Buy",1);
 			nextBtn.interactable = true;

@@ -69,15 +69,15 @@ public class LevelComplete : MonoBehaviour {
 				// image is shown.
 				completeTime = 100 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 70 && (completeTime) < 85)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 70 && completeTime < 85)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 70)
+				else if (completeTime < 70)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -108,15 +108,15 @@ public class LevelComplete : MonoBehaviour {
 				// 10 and 11 use the same bands.
 				completeTime = 130 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 95 && (completeTime) < 115)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 95 && completeTime < 115)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 95)
+				else if (completeTime < 95)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -144,15 +144,15 @@ public class LevelComplete : MonoBehaviour {
 				// uses the same bands.
 				completeTime = 150 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 120 && (completeTime) < 135)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 120 && completeTime < 135)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 120)
+				else if (completeTime < 120)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -180,15 +180,15 @@ public class LevelComplete : MonoBehaviour {
 				// 12 use the same bands.
 				completeTime = 110 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 80 && (completeTime) < 95)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 80 && completeTime < 95)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 80)
+				else if (completeTime < 80)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -216,15 +216,15 @@ public class LevelComplete : MonoBehaviour {
 				// uses the same bands.
 				completeTime = 155 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 125 && (completeTime) < 140)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 125 && completeTime < 140)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 125)
+				else if (completeTime < 125)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -250,15 +250,15 @@ public class LevelComplete : MonoBehaviour {
 				Score.text ="$600";
 				completeTime = 130 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 95 && (completeTime) < 115)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 95 && completeTime < 115)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 95)
+				else if (completeTime < 95)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -284,15 +284,15 @@ public class LevelComplete : MonoBehaviour {
 				Score.text ="$700";
 				completeTime = 155 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 125 && (completeTime) < 140)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 125 && completeTime < 140)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 125)
+				else if (completeTime < 125)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -318,15 +318,15 @@ public class LevelComplete : MonoBehaviour {
 				Score.text ="$800";
 				completeTime = 110 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 80 && (completeTime) < 95)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 80 && completeTime < 95)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 80)
+				else if (completeTime < 80)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -350,15 +350,15 @@ public class LevelComplete : MonoBehaviour {
 				Score.text ="$900";
 				completeTime = 150 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 120 && (completeTime) < 135)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 120 && completeTime < 135)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 120)
+				else if (completeTime < 120)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -384,15 +384,15 @@ public class LevelComplete : MonoBehaviour {
 				Score.text ="$1000";
 				completeTime = 130 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 95 && (completeTime) < 115)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 95 && completeTime < 115)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 95)
+				else if (completeTime < 95)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -418,15 +418,15 @@ public class LevelComplete : MonoBehaviour {
 				Score.text ="$1100";
 				completeTime = 130 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 95 && (completeTime) < 115)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 95 && completeTime < 115)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 95)
+				else if (completeTime < 95)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
@@ -452,15 +452,15 @@ public class LevelComplete : MonoBehaviour {
 				Score.text ="$1200";
 				completeTime = 110 -completeTime;
 				
-				time.text = string.Empty + completeTime.ToString("0") + " sec";
-				if ((completeTime) >= 80 && (completeTime) < 95)
+				time.text = completeTime.ToString("0") + " sec";
+				if (completeTime >= 80 && completeTime < 95)
 				{
 					performance.text = "Very Good";
 					VeryGoodImage.gameObject.SetActive(true);
 					VeryGoodImage1.gameObject.SetActive(true);
 					
 				}
-				else if ((completeTime) < 80)
+				else if (completeTime < 80)
 				{
 					performance.text = "Excellent";
 					ExcellentImage.gameObject.SetActive(true);
