@@ -14,8 +14,8 @@ public class Player : MonoBehaviour
     private GameObject StartStop;
     private GameObject FinalStop;
     private int PassengersInBus;
-    private GameObject[] tempdoor1;
-    private GameObject[] tempdoor2;
+    private GameObject[] Doors1;
+    private GameObject[] Doors2;
 
     void Start()
     {
@@ -30,8 +30,8 @@ public class Player : MonoBehaviour
         // inactive objects.
         FinalStop.SetActive(false);
 
-        tempdoor1 = GameObject.FindGameObjectsWithTag("D1");
-        tempdoor2 = GameObject.FindGameObjectsWithTag("D2");
+        Doors1 = GameObject.FindGameObjectsWithTag("D1");
+        Doors2 = GameObject.FindGameObjectsWithTag("D2");
 
         foreach (GameObject p in Passenger)
         {
@@ -68,11 +68,11 @@ public class Player : MonoBehaviour
     /// </summary>
     IEnumerator WaitAndShowStop()
     {
-        foreach (GameObject p in tempdoor1)
+        foreach (GameObject p in Doors1)
         {
             p.GetComponent<Animator>().SetBool("IsDoorOpen", false);
         }
-        foreach (GameObject obj in tempdoor2)
+        foreach (GameObject obj in Doors2)
         {
             obj.GetComponent<Animator>().SetBool("IsDoorOpen", false);
         }
@@ -105,11 +105,11 @@ public class Player : MonoBehaviour
                 // Turning off the stop collider ends further stay calls, so the doors open only
                 // once.
                 other.GetComponent<BoxCollider>().enabled = false;  
-                foreach (GameObject p in tempdoor1)
+                foreach (GameObject p in Doors1)
                 {
                     p.GetComponent<Animator>().SetBool("IsDoorOpen", true);
                 }
-                foreach (GameObject p in tempdoor2)
+                foreach (GameObject p in Doors2)
                 {
                     p.GetComponent<Animator>().SetBool("IsDoorOpen", true);
                 }
@@ -136,11 +136,11 @@ public class Player : MonoBehaviour
                 GetComponent<AudioSource>().Play();
                 other.GetComponent<BoxCollider>().enabled = false;  
 
-                foreach (GameObject p in tempdoor1)
+                foreach (GameObject p in Doors1)
                 {
                     p.GetComponent<Animator>().SetBool("IsDoorOpen", true);
                 }
-                foreach (GameObject p in tempdoor2)
+                foreach (GameObject p in Doors2)
                 {
                     p.GetComponent<Animator>().SetBool("IsDoorOpen", true);
                 }
